@@ -1,0 +1,9 @@
+using System;
+using System.Threading.Tasks;
+
+namespace Ralronia.Abp.Notifications;
+
+public interface INotificationDataProvider
+{
+    Task<NotificationData> GetNotificationDataAsync(string notificationName, NotificationData data, Guid[] userIds);
+}

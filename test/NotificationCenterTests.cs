@@ -1,0 +1,77 @@
+using System;
+using System.Threading.Tasks;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp;
+using Xunit;
+
+namespace Ralronia.Abp.NotificationCenter.Tests;
+
+public class NotificationCenterTests : IDisposable
+{
+    private readonly SqliteConnection _connection = new SqliteConnection("Data Source=:memory:");
+    private readonly IAbpApplicationWithInternalServiceProvider _application;
+
+    public NotificationCenterTests()
+    {
+        _connection.Open();
+        _application = AbpApplicationFactory.Create<RalroniaAbpNotificationCenterDomainModule>(options =>
+            options.Services.AddDbContext<NotificationCenterDbContext>(o => o.UseSqlite(_connection)));
+        _application.Initialize();
+        Get<NotificationCenterDbContext>().Database.EnsureCreated();
+    }
+
+    // Each call gets a new scope, so nothing is read back from another call's tracked entities.
+    private T Get<T>() => _application.ServiceProvider.CreateScope().ServiceProvider.GetRequiredService<T>();
+
+    private Task<NotificationTemplate> SaveAsync(string type, string content) =>
+        Get<INotificationTemplateManager>().CreateOrUpdateTemplateAsync(new NotificationTemplate
+        {
+            TemplateName = "OrderShipped",
+            NotificationType = type,
+            TemplateContent = content
+        });
+
+    [Fact]
+    public async Task Saves_templates_and_finds_each_by_name_and_exact_type()
+    {
+        var email = await SaveAsync("Email", "mail");
+        var sms = await SaveAsync("Sms", "text");
+
+        Assert.NotEqual(Guid.Empty, email.Id);
+        Assert.Equal(email.Id, (await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email")).Id);
+        Assert.Equal("text", (await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Sms")).TemplateContent);
+        Assert.NotEqual(email.Id, sms.Id);
+        Assert.Null(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "email"));
+    }
+
+    [Fact]
+    public async Task Updates_a_saved_template_under_the_same_id()
+    {
+        var template = await SaveAsync("Email", "old");
+        template.TemplateContent = "new";
+        await Get<INotificationTemplateManager>().CreateOrUpdateTemplateAsync(template);
+
+        var found = await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email");
+        Assert.Equal(template.Id, found.Id);
+        Assert.Equal("new", found.TemplateContent);
+    }
+
+    [Fact]
+    public async Task Deletes_a_template_and_ignores_an_unknown_id()
+    {
+        var template = await SaveAsync("Email", "mail");
+        await Get<INotificationTemplateManager>().DeleteTemplateAsync(Guid.NewGuid());
+        Assert.NotNull(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email"));
+
+        await Get<INotificationTemplateManager>().DeleteTemplateAsync(template.Id);
+        Assert.Null(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email"));
+    }
+
+    public void Dispose()
+    {
+        _application.Dispose();
+        _connection.Dispose();
+    }
+}
