@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Ralronia.Abp.Notifications;
 using Volo.Abp;
 using Xunit;
 
@@ -67,6 +68,24 @@ public class NotificationCenterTests : IDisposable
 
         await Get<INotificationTemplateManager>().DeleteTemplateAsync(template.Id);
         Assert.Null(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email"));
+    }
+
+    [Fact]
+    public async Task Builds_the_message_from_the_channel_template_and_an_empty_one_without_it()
+    {
+        await SaveAsync("Email", "Order {{ order }} for {{ user }}");
+        var data = new NotificationData();
+        data.Properties["order"] = 42;
+        data.Properties["user"] = "Ada";
+        var provider = Get<INotificationContentProvider>();
+
+        var (message, filledFrom) = await provider.GetContentAsync("OrderShipped", NotificationHandlerType.Email, data, new Guid[0]);
+        Assert.Equal("Order 42 for Ada", message);
+        Assert.Equal(42, filledFrom.Properties["order"]);
+
+        var (empty, emptyData) = await provider.GetContentAsync("OrderShipped", NotificationHandlerType.Sms, data, new Guid[0]);
+        Assert.Equal(string.Empty, empty);
+        Assert.Empty(emptyData.Properties);
     }
 
     public void Dispose()
