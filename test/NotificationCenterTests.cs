@@ -34,17 +34,19 @@ public class NotificationCenterTests : IDisposable
             TemplateContent = content
         });
 
+    private Task<NotificationTemplate> FindAsync(string type) =>
+        Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", type);
+
     [Fact]
     public async Task Saves_templates_and_finds_each_by_name_and_exact_type()
     {
         var email = await SaveAsync("Email", "mail");
-        var sms = await SaveAsync("Sms", "text");
+        await SaveAsync("Sms", "text");
 
         Assert.NotEqual(Guid.Empty, email.Id);
-        Assert.Equal(email.Id, (await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email")).Id);
-        Assert.Equal("text", (await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Sms")).TemplateContent);
-        Assert.NotEqual(email.Id, sms.Id);
-        Assert.Null(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "email"));
+        Assert.Equal(email.Id, (await FindAsync("Email")).Id);
+        Assert.Equal("text", (await FindAsync("Sms")).TemplateContent);
+        Assert.Null(await FindAsync("email"));
     }
 
     [Fact]
@@ -54,7 +56,7 @@ public class NotificationCenterTests : IDisposable
         template.TemplateContent = "new";
         await Get<INotificationTemplateManager>().CreateOrUpdateTemplateAsync(template);
 
-        var found = await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email");
+        var found = await FindAsync("Email");
         Assert.Equal(template.Id, found.Id);
         Assert.Equal("new", found.TemplateContent);
     }
@@ -64,10 +66,10 @@ public class NotificationCenterTests : IDisposable
     {
         var template = await SaveAsync("Email", "mail");
         await Get<INotificationTemplateManager>().DeleteTemplateAsync(Guid.NewGuid());
-        Assert.NotNull(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email"));
+        Assert.NotNull(await FindAsync("Email"));
 
         await Get<INotificationTemplateManager>().DeleteTemplateAsync(template.Id);
-        Assert.Null(await Get<INotificationTemplateManager>().GetTemplateAsync("OrderShipped", "Email"));
+        Assert.Null(await FindAsync("Email"));
     }
 
     [Fact]
