@@ -49,8 +49,8 @@ public class TemplateBasedNotificationContentProvider : INotificationContentProv
         // Data is gathered only after a template is found, so lookups for unconfigured channels
         // stay cheap.
         var extractedData = await _notificationDataProvider.GetNotificationDataAsync(notificationName, data, userIds).ConfigureAwait(false);
-        var report = await _templateProcessor.ProcessTemplateAsync(template.TemplateContent, extractedData.Properties).ConfigureAwait(false);
+        var message = await _templateProcessor.ProcessTemplateAsync(template.TemplateContent, extractedData.Properties).ConfigureAwait(false);
 
-        return (report, extractedData);
+        return (message, extractedData);
     }
 }
